@@ -24,7 +24,7 @@ namespace WriterHost
         public HostForm(Assembly pluginAssembly)
         {
             InitializeComponent();
-            Type type = FindPlugin(pluginAssembly);
+            Type type = pluginAssembly.GetTypes().First(t => t.IsDefined(typeof(WriterPluginAttribute), false));
             WriterPluginAttribute plugin = type.GetCustomAttribute<WriterPluginAttribute>();
             Text = plugin.Name;
             labelDescription.Text = plugin.Description;
@@ -37,11 +37,6 @@ namespace WriterHost
             _editor.Width = 200;
             _editor.ContentEdited += delegate { Publish(); };
             Controls.Add(_editor);
-        }
-
-        public static Type FindPlugin(Assembly pluginAssembly)
-        {
-            return pluginAssembly.GetTypes().First(t => t.IsDefined(typeof(WriterPluginAttribute), false));
         }
 
         private void buttonInsert_Click(object sender, EventArgs e)
