@@ -23,9 +23,11 @@ namespace LiveWriterWikiPediaPlugin
         {
             base.OnSelectedContentChanged();
             // The panel is reused across selections, so it is rebound to the newly selected
-            // content each time.
+            // content each time. Showing its keyword is no edit, so TextChanged is not handled then.
             _settings = new WikiPediaSettings(this.SelectedContent.Properties);
+            textBoxKeyword.TextChanged -= textBoxKeyword_TextChanged;
             textBoxKeyword.Text = _settings.Keyword;
+            textBoxKeyword.TextChanged += textBoxKeyword_TextChanged;
         }
 
         private void textBoxKeyword_TextChanged(object sender, EventArgs e)

@@ -41,11 +41,14 @@ namespace LiveWriterWikiPediaPlugin
             using (WikiPediaInsertForm form = new WikiPediaInsertForm())
             {
                 // The dialog starts with the last keyword. Only OK stores a keyword on the new
-                // content, so after a cancel the content has none.
+                // content, and as the last keyword, so after a cancel the content has none.
                 form.Keyword = _defaultSettings.Keyword;
                 DialogResult result = form.ShowDialog();
                 if (result == DialogResult.OK)
+                {
                     settings.Keyword = form.Keyword;
+                    _defaultSettings.Keyword = form.Keyword;
+                }
                 return result;
             }
         }
