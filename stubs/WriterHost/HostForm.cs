@@ -35,6 +35,7 @@ namespace WriterHost
             _editor = _plugin.CreateEditor(this);
             _editor.Dock = DockStyle.Right;
             _editor.Width = 200;
+            _editor.Visible = false;
             _editor.ContentEdited += delegate { Publish(); };
             Controls.Add(_editor);
         }
@@ -53,6 +54,7 @@ namespace WriterHost
         private void listBoxPost_SelectedIndexChanged(object sender, EventArgs e)
         {
             _editor.SelectedContent = _post[listBoxPost.SelectedIndex];
+            _editor.Visible = true;
         }
 
         private void Publish()
