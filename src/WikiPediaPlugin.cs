@@ -98,7 +98,7 @@ namespace LiveWriterWikiPediaPlugin
                     buf.Append((char)b);
                 else
                 {
-                    buf.AppendFormat("%{0:X2}", (int)b);
+                    buf.AppendFormat("%{0:X2}", b);
                 }
             }
             return buf.ToString();
