@@ -61,11 +61,11 @@ namespace LiveWriterWikiPediaPlugin
         {
             // unreserved* = ALPHA / DIGIT / "-" / "." / "_" / "~"
             // ALPHA = A-Z a-z
-            if (65 <= b && b <= 90)
+            if ('A' <= b && b <= 'Z')
                 return true;
-            if (97 <= b && b <= 122)
+            if ('a' <= b && b <= 'z')
                 return true;
-            if (48 <= b && b <= 57)
+            if ('0' <= b && b <= '9')
                 return true;
             if (b == '-')
                 return true;
@@ -92,7 +92,7 @@ namespace LiveWriterWikiPediaPlugin
             foreach (byte b in src8)
             {
                 // A space becomes '_' rather than "%20", so "A&B c" encodes to "A%26B_c".
-                if (b == 0x20)
+                if (b == ' ')
                     buf.Append('_');
                 else if (IsUnreserved(b))
                     buf.Append((char)b);
