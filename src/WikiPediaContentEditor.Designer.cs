@@ -23,7 +23,7 @@ namespace LiveWriterWikiPediaPlugin
         #region Component Designer generated code
 
         /// <summary> 
-        /// デザイナ サポームに必要なメソッドです。コードの内容を変更しないでください。
+        /// デザイナ サポートに必要なメソッドです。コードの内容を変更しないでください。
         /// </summary>
         private void InitializeComponent()
         {
